@@ -767,5 +767,41 @@ namespace NorvoTec
                 }
             }
         }
+
+        /// <summary>Removes all event sinks from the connection point and releases it.</summary>
+        public void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if ((this.m_ConnectionPoint != null))
+                    {
+                        foreach (IPriraVoSignatureAPIv4Events_SinkHelper sinkHelper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception)
+                {
+                }
+            }
+        }
+
+        event IPriraVoSignatureAPIv4Events_OnActivateEventHandler IPriraVoSignatureAPIv4Events_Event.OnActivate { add { this.add_OnActivate(value); } remove { this.remove_OnActivate(value); } }
+        event IPriraVoSignatureAPIv4Events_OnClickEventHandler IPriraVoSignatureAPIv4Events_Event.OnClick { add { this.add_OnClick(value); } remove { this.remove_OnClick(value); } }
+        event IPriraVoSignatureAPIv4Events_OnCreateEventHandler IPriraVoSignatureAPIv4Events_Event.OnCreate { add { this.add_OnCreate(value); } remove { this.remove_OnCreate(value); } }
+        event IPriraVoSignatureAPIv4Events_OnDblClickEventHandler IPriraVoSignatureAPIv4Events_Event.OnDblClick { add { this.add_OnDblClick(value); } remove { this.remove_OnDblClick(value); } }
+        event IPriraVoSignatureAPIv4Events_OnDestroyEventHandler IPriraVoSignatureAPIv4Events_Event.OnDestroy { add { this.add_OnDestroy(value); } remove { this.remove_OnDestroy(value); } }
+        event IPriraVoSignatureAPIv4Events_OnDeactivateEventHandler IPriraVoSignatureAPIv4Events_Event.OnDeactivate { add { this.add_OnDeactivate(value); } remove { this.remove_OnDeactivate(value); } }
+        event IPriraVoSignatureAPIv4Events_OnKeyPressEventHandler IPriraVoSignatureAPIv4Events_Event.OnKeyPress { add { this.add_OnKeyPress(value); } remove { this.remove_OnKeyPress(value); } }
+        event IPriraVoSignatureAPIv4Events_OnPaintEventHandler IPriraVoSignatureAPIv4Events_Event.OnPaint { add { this.add_OnPaint(value); } remove { this.remove_OnPaint(value); } }
+        event IPriraVoSignatureAPIv4Events_OnReadHighResBitmapEventHandler IPriraVoSignatureAPIv4Events_Event.OnReadHighResBitmap { add { this.add_OnReadHighResBitmap(value); } remove { this.remove_OnReadHighResBitmap(value); } }
+        event IPriraVoSignatureAPIv4Events_OnGetAesKeyEventHandler IPriraVoSignatureAPIv4Events_Event.OnGetAesKey { add { this.add_OnGetAesKey(value); } remove { this.remove_OnGetAesKey(value); } }
+        event IPriraVoSignatureAPIv4Events_OnGetSignedDocHashEventHandler IPriraVoSignatureAPIv4Events_Event.OnGetSignedDocHash { add { this.add_OnGetSignedDocHash(value); } remove { this.remove_OnGetSignedDocHash(value); } }
+        event IPriraVoSignatureAPIv4Events_OnGetDeviceCertificateEventHandler IPriraVoSignatureAPIv4Events_Event.OnGetDeviceCertificate { add { this.add_OnGetDeviceCertificate(value); } remove { this.remove_OnGetDeviceCertificate(value); } }
+        event IPriraVoSignatureAPIv4Events_OnLCDSignButtonEventHandler IPriraVoSignatureAPIv4Events_Event.OnLCDSignButton { add { this.add_OnLCDSignButton(value); } remove { this.remove_OnLCDSignButton(value); } }
     }
 }

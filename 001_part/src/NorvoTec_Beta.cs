@@ -12,12 +12,28 @@ namespace NorvoTec
     [ClassInterface(ClassInterfaceType.None)]
     public class PriraVoSignatureAPIv4Class : IPriraVoSignatureAPIv4, PriraVoSignatureAPIv4, IPriraVoSignatureAPIv4Events_Event
     {
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnActivateEventHandler OnActivate;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnClickEventHandler OnClick;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnCreateEventHandler OnCreate;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnDblClickEventHandler OnDblClick;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnDestroyEventHandler OnDestroy;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnDeactivateEventHandler OnDeactivate;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnKeyPressEventHandler OnKeyPress;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnPaintEventHandler OnPaint;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnReadHighResBitmapEventHandler OnReadHighResBitmap;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnGetAesKeyEventHandler OnGetAesKey;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnGetSignedDocHashEventHandler OnGetSignedDocHash;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnGetDeviceCertificateEventHandler OnGetDeviceCertificate;
+        public virtual extern event IPriraVoSignatureAPIv4Events_OnLCDSignButtonEventHandler OnLCDSignButton;
+
         [DispId(-512)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        [return: ComAliasName("stdole.IFontDisp")]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        public virtual extern IFontDisp get_Font();
+        public virtual extern IFontDisp Font
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [return: ComAliasName("stdole.IFontDisp")]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
 
         [DispId(-512)]
         [MethodImpl(MethodImplOptions.InternalCall)]
