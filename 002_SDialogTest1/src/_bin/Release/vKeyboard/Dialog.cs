@@ -770,13 +770,13 @@ namespace SDialogTest1
                                 if (lastStepButtonRessource != null)
                                 {
                                     SigDev.SetDriverLong(0, (SigDev.GetDriverLong(0) | 65536));
-                                    string tempWriteImg = ressourcePath + deviceTyp + "\\vKeyboard\\tempSignature.png";
-                                    string path = ressourcePath + deviceTyp + "\\" + lastStepButtonRessource.ImageName_disabled;
+                                    string tempWriteImg = ressourcePath + deviceTyp + "/vKeyboard/tempSignature.png";
+                                    string path = ressourcePath + deviceTyp + "/" + lastStepButtonRessource.ImageName_disabled;
                                     SigDev.savePic(ref tempWriteImg, "bmp", false);
 
 
                                     Bitmap img = new Bitmap(tempWriteImg);
-                                    Bitmap img2 = new Bitmap(ressourcePath + deviceTyp + "\\" + lastStepButtonRessource.ImageName_enabled);
+                                    Bitmap img2 = new Bitmap(ressourcePath + deviceTyp + "/" + lastStepButtonRessource.ImageName_enabled);
 
                                     int width = img2.Width;
                                     int height = img2.Height;
