@@ -83,6 +83,7 @@ namespace SDialogTest1
                 int backgroundImg2 = Step3.AddRessourceImage(new RessourceImages(RessourceTyp.Image, 0, 0, "signing_bg.png", "", "", "", RessourceState.Enabled));
                 int buttonAcceptSign = Step3.AddRessourceImage(new RessourceImages(RessourceTyp.Button, 925, 420, "button-sign-accept.png", "", "button-sign-accept-hover.png", "button-sign-accept-hover.png", RessourceState.Enabled));
                 int buttonCancel2 = Step3.AddRessourceImage(new RessourceImages(RessourceTyp.Button, 925, 500, "button-sign-cancel.png", "", "button-sign-cancel-hover.png", "button-sign-cancel-hover.png", RessourceState.Enabled));
+                Step3.StepSigningArea = new SignArea(0, 0, 925, 600);
 
                 stepList.Add(Step3);
                 Clickarea cAcceptSign = new Clickarea(925, 420, 75, 75, 0, buttonAcceptSign);
@@ -767,7 +768,7 @@ namespace SDialogTest1
                             if (ca.SignatureConfirm)
                             {
                                 SigDev.SetDriverLong(48, 0);
-                                if (lastStepButtonRessource != null)
+                                if (lastStepButtonRessource != null && lastStepButtonRessource.ImageName_disabled != "")
                                 {
                                     SigDev.SetDriverLong(0, (SigDev.GetDriverLong(0) | 65536));
                                     string tempWriteImg = ressourcePath + deviceTyp + "/vKeyboard/tempSignature.png";
