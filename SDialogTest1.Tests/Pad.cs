@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using PriraVoSignatureDevice1;
 using Xunit;
 
@@ -32,11 +34,27 @@ namespace SDialogTest1.Tests
             pad.Pen(0, xy[xy.Length - 2], xy[xy.Length - 1]);
         }
 
-        // the colour of a resource image, as the program ships it
-        internal static Color ImageColour(string name)
+        internal static Step CurrentStep(this Form1 form)
+        {
+            List<Step> steps = (List<Step>)typeof(Dialog).GetField("stepList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.dialog);
+            return steps[form.dialog.CurrentStep];
+        }
+
+        // the colour of a resource image (at its middle, or at x, y), as the program ships it
+        internal static Color ImageColour(string name, int x = -1, int y = -1)
         {
             using (Bitmap img = new Bitmap("ressources/PriraVo duraSign 10.0/" + name))
-                return img.GetPixel(img.Width / 2, img.Height / 2);
+                return img.GetPixel(x < 0 ? img.Width / 2 : x, y < 0 ? img.Height / 2 : y);
+        }
+
+        // text drawn on the pad: dark pixels in the rectangle
+        internal static bool HoldsText(Bitmap screen, Rectangle rect)
+        {
+            for (int x = rect.Left; x < rect.Right; x++)
+                for (int y = rect.Top; y < rect.Bottom; y++)
+                    if (screen.GetPixel(x, y).GetBrightness() < 0.4)
+                        return true;
+            return false;
         }
 
         internal static bool HoldsInk(Bitmap bmp)

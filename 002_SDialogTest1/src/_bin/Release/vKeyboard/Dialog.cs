@@ -999,10 +999,10 @@ namespace SDialogTest1
                     status = curTextField.removeLetter(1);
                     if (status)
                     {
-                        string path = ressourcePath + deviceTyp + "\\" + curTextField.ImageName_enabled;
+                        string path = ressourcePath + deviceTyp + "\\" + curTextField.ImageName_pressed;
                         int ress = SigDev.SetSimpleDialogResourceImage("", path, curTextField.ImageX, curTextField.ImageY, 0);
                         int fontRes = SigDev.SetSimpleDialogResourceFont(vkeyboardButton.FontType + vkeyboardButton.FontSize + ".sof", "", 0);
-                        int textRes = SigDev.SetSimpleDialogResourceText(curTextField.Textvalue, curTextField.XCoursorPos, curTextField.YCoursorPos, vkeyboardButton.TextColour, vkeyboardButton.TextBGColour, 0);
+                        int textRes = SigDev.SetSimpleDialogResourceText(curTextField.Textvalue, curTextField.XTextStartOffset, curTextField.YTextStartOffset, vkeyboardButton.TextColour, vkeyboardButton.TextBGColour, 0);
                     }
                     break;
                 case vKeyButton.KeyTyp.Space:
