@@ -47,21 +47,13 @@ namespace SDialogTest1.Tests
                 return img.GetPixel(x < 0 ? img.Width / 2 : x, y < 0 ? img.Height / 2 : y);
         }
 
-        // text drawn on the pad: dark pixels in the rectangle
-        internal static bool HoldsText(Bitmap screen, Rectangle rect)
+        // ink or text: dark pixels in the rectangle (the whole image where none is given)
+        internal static bool HoldsInk(Bitmap bmp, Rectangle? rect = null)
         {
-            for (int x = rect.Left; x < rect.Right; x++)
-                for (int y = rect.Top; y < rect.Bottom; y++)
-                    if (screen.GetPixel(x, y).GetBrightness() < 0.4)
-                        return true;
-            return false;
-        }
-
-        internal static bool HoldsInk(Bitmap bmp)
-        {
-            for (int x = 0; x < bmp.Width; x++)
-                for (int y = 0; y < bmp.Height; y++)
-                    if (bmp.GetPixel(x, y).ToArgb() == Color.DarkBlue.ToArgb())
+            Rectangle r = rect ?? new Rectangle(Point.Empty, bmp.Size);
+            for (int x = r.Left; x < r.Right; x++)
+                for (int y = r.Top; y < r.Bottom; y++)
+                    if (bmp.GetPixel(x, y).GetBrightness() < 0.4)
                         return true;
             return false;
         }

@@ -22,7 +22,7 @@ namespace SDialogTest1.Tests
                 form.Device().Tap(970, 460);
                 Assert.Equal("aB ", form.CurrentStep().ActiveTextField.Textvalue);
                 Assert.Equal(Pad.ImageColour("vKeyboard/TextField_activ_red280.png", 0, 0), form.Device().Screen.GetPixel(280, 135));
-                Assert.True(Pad.HoldsText(form.Device().Screen, new Rectangle(284, 139, 10, 20)));
+                Assert.True(Pad.HoldsInk(form.Device().Screen, new Rectangle(284, 139, 10, 20)));
             }
         }
 
@@ -37,7 +37,7 @@ namespace SDialogTest1.Tests
                     form.Device().Tap(790, 580);
                 TextField field = form.CurrentStep().ActiveTextField;
                 Assert.InRange(field.Textvalue.Length, 1, 19);
-                Assert.False(Pad.HoldsText(form.Device().Screen, new Rectangle(816, 139, 28, 20)));
+                Assert.False(Pad.HoldsInk(form.Device().Screen, new Rectangle(816, 139, 28, 20)));
 
                 for (int i = 0; i <= 20; i++)
                     form.Device().Tap(970, 460);
