@@ -19,10 +19,10 @@ namespace SDialogTest1
             this.heightSignArea = heightSignArea;
         }
 
-        public int XSignArea { get => xSignArea; set => xSignArea = value; }
-        public int YSignArea { get => ySignArea; set => ySignArea = value; }
-        public int WidthSignArea { get => widthSignArea; set => widthSignArea = value; }
-        public int HeightSignArea { get => heightSignArea; set => heightSignArea = value; }
+        public int XSignArea => xSignArea;
+        public int YSignArea => ySignArea;
+        public int WidthSignArea => widthSignArea;
+        public int HeightSignArea => heightSignArea;
         public String SaveImagePath { get => saveImagePath; set => saveImagePath = value; }
         public String ImageResolution { get => imageResolution; set => imageResolution = value; }
     }

@@ -45,7 +45,7 @@ namespace SDialogTest1
         public String getKeyText(ShiftTyp shiftTyp) => keyTexts[shiftTyp];
         public String getKeyValue(ShiftTyp shiftTyp) => keyValues[shiftTyp];
 
-        public KeyTyp KTyp { get => kTyp; set => kTyp = value; }
+        public KeyTyp KTyp => kTyp;
         public int XTextPosOffset => placement.XTextPosOffset;
         public int YTextPosOffset => placement.YTextPosOffset;
         public int FontSize => placement.FontSize;
