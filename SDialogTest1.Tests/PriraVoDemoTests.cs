@@ -49,5 +49,21 @@ namespace SDialogTest1.Tests
                 Assert.Equal(normal, form.Device().Screen.GetPixel(137, 447));
             }
         }
+
+        [Fact]
+        public void PenReleasedOverAButtonThatWasNotPressedLeavesTheMenu()
+        {
+            using (Form1 form = Pad.Start(false))
+            {
+                form.buttonPriraVoDemo.PerformClick();
+                form.Device().Pen(1, 10, 10);
+                form.Device().Pen(0, 200, 150);
+                form.Device().Pen(1, 200, 150);
+                form.Device().Pen(0, 700, 150);
+
+                Assert.Equal(0, form.dialog.CurrentStep);
+                Assert.Equal(Pad.ImageColour("button-fill.png"), form.Device().Screen.GetPixel(260, 160));
+            }
+        }
     }
 }

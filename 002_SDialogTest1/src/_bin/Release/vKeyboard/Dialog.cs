@@ -825,9 +825,9 @@ namespace SDialogTest1
                                 runStep(ca.ToStepID);
                             }
                         }
-                        else
+                        else if (currentButtonPressActiv != null)
                         {
-                            int ress = SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + currentButtonPressActiv.ImageName_enabled, resImg.ImageX, resImg.ImageY, 1);
+                            int ress = SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + currentButtonPressActiv.ImageName_enabled, currentButtonPressActiv.ImageX, currentButtonPressActiv.ImageY, 1);
                             if (resImg.ButtonTextSettings != null)
                             {
 
@@ -867,7 +867,7 @@ namespace SDialogTest1
                     default:
                         if (currentButtonPressActiv != null)
                         {
-                            int ress = SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + currentButtonPressActiv.ImageName_enabled, resImg.ImageX, resImg.ImageY, 1);
+                            int ress = SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + currentButtonPressActiv.ImageName_enabled, currentButtonPressActiv.ImageX, currentButtonPressActiv.ImageY, 1);
                             currentButtonPressActiv.CurrentRessourceState = RessourceState.Enabled;
                         }
                         break;
