@@ -61,7 +61,7 @@ namespace SDialogTest1
                 int buttonCancel = Step1.AddRessourceImage(new RessourceImages(RessourceTyp.Button, 600, 490, "button-cancel.png", "button-cancel_disabled.png", "button-cancel-hover.png", "", RessourceState.Enabled));
 
                 stepList.Add(Step1);
-                RadioButtonGroup group0 = new RadioButtonGroup(new List<int>() { radio0, radio2, checker0 });
+                RadioButtonGroup group0 = new RadioButtonGroup(new List<int>() { radio0, radio1, radio2 });
                 Step1.RadioButtonGroups.Add(group0);
                 Step1.AddClickArea(new Clickarea(125, 200, 25, 25, 1, radio0));
                 Step1.AddClickArea(new Clickarea(125, 250, 25, 25, 1, radio1));
@@ -720,14 +720,17 @@ namespace SDialogTest1
                 {
                     if (resImg2.ImageID == resImg.ImageID)
                         SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + resImg2.ImageName_checked, resImg2.ImageX, resImg2.ImageY, 1);
-                    else
+                    else if (curGroup != null && curGroup.IsPartofGroup(resImg2.ImageID, step.RadioButtonGroups))
+                    {
                         SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + resImg2.ImageName_enabled, resImg2.ImageX, resImg2.ImageY, 1);
+                        resImg2.CurrentRessourceState = RessourceState.Enabled;
+                    }
                 }
                 else if (resImg.CurrentRessourceState == RessourceState.Checked && resImg2.RessourceImagesTyp == RessourceTyp.RadioButton)
                 {
                     if (resImg2.ImageID == resImg.ImageID)
                         SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + resImg2.ImageName_enabled, resImg2.ImageX, resImg2.ImageY, 1);
-                    else
+                    else if (resImg2.CurrentRessourceState == RessourceState.Checked)
                         SigDev.SetSimpleDialogResourceImage("", ressourcePath + deviceTyp + "\\" + resImg2.ImageName_checked, resImg2.ImageX, resImg2.ImageY, 1);
                 }
             }
