@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using Xunit;
@@ -88,6 +89,25 @@ namespace SDialogTest1.Tests
                 Assert.Equal(normal, form.Device().Screen.GetPixel(137, 212));
                 Assert.Equal(normal, form.Device().Screen.GetPixel(137, 262));
                 Assert.Equal(normal, form.Device().Screen.GetPixel(137, 312));
+            }
+        }
+
+        [Fact]
+        public void BrilliancePadPenHitsTheButtonWhereItIsDrawn()
+        {
+            Environment.SetEnvironmentVariable("PRIRAVO_DEVICE", "PriraVo duraSign Pad Brilliance");
+            try
+            {
+                using (Form1 form = Pad.Start(false))
+                {
+                    form.buttonPriraVoDemo.PerformClick();
+                    form.Device().Pen(1, 450, 100);
+                    Assert.Equal(Pad.ImageColour("button-view-hover.png"), form.Device().Screen.GetPixel(585, 137));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PRIRAVO_DEVICE", null);
             }
         }
     }

@@ -107,10 +107,10 @@ namespace SDialogTest1
                 int buttonSend = Step0.AddRessourceImage(new RessourceImages(RessourceTyp.Button, 410, 250, "button-send.png", "", "button-send-hover.png", "", RessourceState.Enabled));
 
                 stepList.Add(Step0);
-                Step0.AddClickArea(new Clickarea(40, 40, 240, 450, 1, buttonFill));
-                Step0.AddClickArea(new Clickarea(40, 320, 240, 450, 3, buttonSign));
-                Step0.AddClickArea(new Clickarea(530, 40, 240, 450, 2, buttonView));
-                Step0.AddClickArea(new Clickarea(530, 320, 240, 450, 4, buttonSend));
+                Step0.AddClickArea(new Clickarea(40, 45, 185, 350, 1, buttonFill));
+                Step0.AddClickArea(new Clickarea(40, 250, 185, 350, 3, buttonSign));
+                Step0.AddClickArea(new Clickarea(410, 45, 185, 350, 2, buttonView));
+                Step0.AddClickArea(new Clickarea(410, 250, 185, 350, 4, buttonSend));
             }
         }
 
