@@ -926,7 +926,7 @@ namespace SDialogTest1
                                         string path2 = ressourcePath + deviceTyp + "\\" + vKey2.ImageName_enabled;
                                         int ress2 = SigDev.SetSimpleDialogResourceImage("", path2, vKey2.ImageX, vKey2.ImageY, 0);
 
-                                        int fontRes2 = SigDev.SetSimpleDialogResourceFont(vKey2.FontType + vKey.FontSize + ".sof", "", 0);
+                                        int fontRes2 = SigDev.SetSimpleDialogResourceFont(vKey2.FontType + vKey2.FontSize + ".sof", "", 0);
                                         int textRes2 = SigDev.SetSimpleDialogResourceText(vKey2.getKeyText(currentShiftKeyboardSetting), vKey2.ImageX + vKey2.XTextPosOffset, vKey2.ImageY + vKey2.YTextPosOffset, vKey2.TextColour, vKey2.TextBGColour, 0);
 
                                     }
