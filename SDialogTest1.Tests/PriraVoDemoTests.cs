@@ -44,9 +44,17 @@ namespace SDialogTest1.Tests
                 Assert.Equal(active, form.Device().Screen.GetPixel(137, 212));
                 Assert.Equal(active, form.Device().Screen.GetPixel(137, 447));
 
+                form.Device().Tap(137, 312);
+                form.Device().Tap(137, 212);
+                Assert.Equal(active, form.Device().Screen.GetPixel(137, 212));
+                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 312));
+                Assert.Equal(active, form.Device().Screen.GetPixel(137, 447));
+
                 form.Device().Tap(137, 212);
                 form.Device().Tap(137, 447);
                 Assert.Equal(normal, form.Device().Screen.GetPixel(137, 212));
+                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 262));
+                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 312));
                 Assert.Equal(normal, form.Device().Screen.GetPixel(137, 447));
             }
         }
@@ -64,31 +72,6 @@ namespace SDialogTest1.Tests
 
                 Assert.Equal(0, form.dialog.CurrentStep);
                 Assert.Equal(Pad.ImageColour("button-fill.png"), form.Device().Screen.GetPixel(260, 160));
-            }
-        }
-
-        [Fact]
-        public void RadioButtonUnchecksTheOthersOfItsGroupOnly()
-        {
-            using (Form1 form = Pad.Start(false))
-            {
-                form.buttonPriraVoDemo.PerformClick();
-                form.Device().Tap(200, 150);
-                Color normal = Pad.ImageColour("radio.png");
-                Color active = Pad.ImageColour("radio-active.png");
-
-                form.Device().Tap(137, 447);
-                form.Device().Tap(137, 212);
-                form.Device().Tap(137, 312);
-                form.Device().Tap(137, 212);
-                Assert.Equal(active, form.Device().Screen.GetPixel(137, 212));
-                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 312));
-                Assert.Equal(active, form.Device().Screen.GetPixel(137, 447));
-
-                form.Device().Tap(137, 212);
-                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 212));
-                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 262));
-                Assert.Equal(normal, form.Device().Screen.GetPixel(137, 312));
             }
         }
 
