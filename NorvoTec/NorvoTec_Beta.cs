@@ -8,7 +8,7 @@ namespace NorvoTec
     [ComImport]
     [Guid("175B71A7-81A1-4BED-A435-A6B88CF782B2")]
     [ComSourceInterfaces("NorvoTec.IPriraVoSignatureAPIv4Events\0\0")]
-    [TypeLibType((short) 34)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
     public class PriraVoSignatureAPIv4Class : IPriraVoSignatureAPIv4, PriraVoSignatureAPIv4, IPriraVoSignatureAPIv4Events_Event
     {
